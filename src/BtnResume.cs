@@ -1,0 +1,30 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class BtnResume : MonoBehaviour
+{
+	public BtnResume()
+	{
+	}
+
+	public virtual void LateUpdate()
+	{
+		bool flag = true;
+		if (Input.touchCount > 0)
+		{
+			for (int i = 0; i < Input.touchCount; i++)
+			{
+				Touch touch = Input.GetTouch(i);
+				if (touch.phase == TouchPhase.Began && guiTexture.HitTest(touch.position) && PauseScript.GameStopped == flag)
+				{
+					PauseScript.doresume = true;
+				}
+			}
+		}
+	}
+
+	public virtual void Main()
+	{
+	}
+}

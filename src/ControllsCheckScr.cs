@@ -1,0 +1,28 @@
+using UnityEngine;
+
+public class ControllsCheckScr : MonoBehaviour {
+
+    public int isButtons = 1;
+
+    /// <summary>
+    /// CarScript treats ctrltype 1 as tilt, so with the default this object is removed under tilt
+    /// steering.
+    /// </summary>
+    public virtual void Start()
+    {
+        if (GameInit.ctrltype == isButtons)
+        {
+            Destroy(gameObject);
+        }
+    }
+
+    public void LateUpdate()
+    {
+        var isexit = true;
+        // It is also removed once the level is cleared.
+        if (GameInit.lvlclear == isexit)
+        {
+            Destroy(gameObject);
+        }
+    }
+}

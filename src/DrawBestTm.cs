@@ -1,0 +1,49 @@
+using System;
+using Boo.Lang.Runtime;
+using UnityEngine;
+
+[Serializable]
+public class DrawBestTm : MonoBehaviour
+{
+	/// <summary>
+	/// Dirty flag set by DrawTime each counted second, so the text is only rebuilt when the total
+	/// changes.
+	/// </summary>
+	[NonSerialized]
+	public static bool updtxt;
+
+	[NonSerialized]
+	public static int tmpbesttime;
+
+	/// <summary>
+	/// Child "ScoreShadow" always gets the same text as this object, drawn as its shadow.
+	/// </summary>
+	private GameObject starsObj;
+
+	public virtual void Start()
+	{
+		starsObj = base.transform.Find("ScoreShadow").gameObject;
+		// These are statics, so they are reset here on every scene load.
+		tmpbesttime = 0;
+		updtxt = false;
+		// For example, tmpbesttime 12 and gmney 300 give "Total:12''" and "$:300" on two lines.
+		guiText.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Total:", (object)tmpbesttime), "''"), "\n$:"), (object)SaveLoadScr.gmney);
+		starsObj.guiText.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Total:", (object)tmpbesttime), "''"), "\n$:"), (object)SaveLoadScr.gmney);
+	}
+
+	public virtual void LateUpdate()
+	{
+		bool op = true;
+		if (updtxt == op)
+		{
+			// Cleared before the rebuild, so a tick in a later frame sets it again.
+			updtxt = false;
+			guiText.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Total:", (object)tmpbesttime), "''"), "\n$:"), (object)SaveLoadScr.gmney);
+			starsObj.guiText.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Total:", (object)tmpbesttime), "''"), "\n$:"), (object)SaveLoadScr.gmney);
+		}
+	}
+
+	public virtual void Main()
+	{
+	}
+}

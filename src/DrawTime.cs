@@ -1,0 +1,63 @@
+using System;
+using System.Collections;
+using Boo.Lang;
+using Boo.Lang.Runtime;
+using UnityEngine;
+
+[Serializable]
+public class DrawTime : MonoBehaviour
+{
+	[NonSerialized]
+	public static bool started;
+
+	[NonSerialized]
+	public static int GameTime = 30;
+
+	public virtual void Start()
+	{
+		bool flag = true;
+		DrawTime drawTime = this;
+		// Reset on every Start because the field is static. With 50, the loop ticks until -1, and
+		// the last draw shows "-1''".
+		GameTime = 50;
+		started = false;
+		StartCoroutine_Auto(drawTime.CheckTime());
+		if (SaveLoadScr.isFreeRide == flag)
+		{
+			UnityEngine.Object.Destroy(gameObject);
+		}
+	}
+
+	public virtual void UpdateTimerGui()
+	{
+		guiText.text = RuntimeServices.op_Addition((object)GameTime, "''");
+	}
+
+	private IEnumerator CheckTime()
+	{
+		bool op = true;
+		while (GameTime > -1)
+		{
+			// Counting only begins once CamSrc.carbtn goes above zero.
+			if (CamSrc.carbtn > 0 && !started)
+			{
+				started = true;
+			}
+			UpdateTimerGui();
+			yield return new WaitForSeconds(1);
+			// One tick lowers the countdown and raises the driven total, then tells DrawBestTm to
+			// redraw.
+			if (!GameInit.lvlclear && started == op)
+			{
+				GameTime--;
+				DrawBestTm.tmpbesttime++;
+				DrawBestTm.updtxt = true;
+			}
+		}
+		UpdateTimerGui();
+	}
+
+	public virtual void Main()
+	{
+	}
+}

@@ -1,0 +1,46 @@
+using System;
+using Boo.Lang.Runtime;
+using UnityEngine;
+
+[Serializable]
+public class FinishCardScr : MonoBehaviour
+{
+	/// <summary>
+	/// Star time thresholds in seconds of GameTime. They are static and read by DrawLvlTimes.
+	/// </summary>
+	[NonSerialized]
+	public static int mstara = 38;
+
+	[NonSerialized]
+	public static int mstarb = 31;
+
+	[NonSerialized]
+	public static int mstarc = 26;
+
+	[NonSerialized]
+	public static int pckdstars;
+
+	public virtual void Start()
+	{
+		// A static, so it is reset for each level.
+		pckdstars = 0;
+	}
+
+	public virtual void LateUpdate()
+	{
+		bool obj = true;
+		// The texture's enabled state makes this a one-time step, so the summary text is built
+		// once when the level clears.
+		if (GameInit.lvlclear == obj && !guiTexture.enabled)
+		{
+			guiTexture.enabled = true;
+			// Gives lines like "Time Driven:40''", "Best:…", "Checkpoints:…", "Best:…" and "Your
+			// Cash:$…".
+			base.transform.Find("DrawEndTxt").guiText.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Time Driven:", (object)DrawBestTm.tmpbesttime), "''\nBest:"), (object)SaveLoadScr.besttime), "''\nCheckpoints:"), (object)GameInit.tmpchecks), "\nBest:"), (object)SaveLoadScr.bestchecks), "\nYour Cash:$"), (object)SaveLoadScr.gmney);
+		}
+	}
+
+	public virtual void Main()
+	{
+	}
+}

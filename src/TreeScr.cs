@@ -1,0 +1,12 @@
+[System.Serializable]
+public class TreeScr : UnityEngine.MonoBehaviour {
+	public TreeScr() {
+	}
+	/// <summary>
+	/// Faces the camera's viewing direction, not the camera's position, so all trees stay parallel
+	/// to the screen.
+	/// </summary>
+	public void Update() {
+		((UnityEngine.Component)this).transform.LookAt(((UnityEngine.Component)this).transform.position + ((UnityEngine.Component)UnityEngine.Camera.main).transform.rotation * UnityEngine.Vector3.back, ((UnityEngine.Component)UnityEngine.Camera.main).transform.rotation * UnityEngine.Vector3.up);
+	}
+}
