@@ -126,7 +126,7 @@ namespace UnityEngine
 	}
 
 	/// <summary>Position and rotation, kept relative to the parent (scale is not modelled).</summary>
-	public sealed class Transform : Component
+	public sealed class Transform : Component, IEnumerable
 	{
 		Transform parentTransform;
 		internal readonly List<Transform> children = new List<Transform>();
@@ -194,6 +194,9 @@ namespace UnityEngine
 		public void LookAt(Transform target) { LookAt(target.position, Vector3.up); }
 		public void LookAt(Vector3 worldPosition) { LookAt(worldPosition, Vector3.up); }
 		public void LookAt(Vector3 worldPosition, Vector3 worldUp) { rotation = Quaternion.LookRotation(worldPosition - position, worldUp); }
+
+		/// <summary>The direct children, in order.</summary>
+		public IEnumerator GetEnumerator() { return children.ToArray().GetEnumerator(); }
 
 		/// <summary>The direct child of that name, or null.</summary>
 		public Transform Find(string childName)
