@@ -112,7 +112,7 @@ public class CarScript : MonoBehaviour
 				FRWheel.brakeTorque = 0;
 				transform.Find("BrakeLights").gameObject.SetActive(false);
 			}
-			if (currentSpeed > maxReverseSpeed)
+			if (currentSpeed > Mathf.Abs(maxReverseSpeed))
 			{
 				gas = 0;
 				FLWheel.motorTorque = 0;

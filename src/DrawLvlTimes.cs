@@ -25,7 +25,7 @@ public class DrawLvlTimes : MonoBehaviour
 	public virtual void Start()
 	{
 		bool op = true;
-		starsObj = starsObj.gameObject;
+		starsObj = base.gameObject;
 		if (SaveLoadScr.isFreeRide == op)
 		{
 			UnityEngine.Object.Destroy(base.gameObject);
