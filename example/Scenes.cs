@@ -1,6 +1,7 @@
 // The game's scenes, built in code as the Unity editor would have saved them: the objects, names,
 // tags and children that the scripts find, with the fields that the inspector sets. Art is blank
 // placeholders named after the field that holds it.
+using System.Reflection;
 using UnityEngine;
 
 public static class Scenes
@@ -53,47 +54,21 @@ public static class Scenes
 		Transform coffins = menu.CoffinShop.transform;
 		Button("BtnPrevCoffin", 0.2f, 0.5f, coffins).AddComponent<BtnChngCoffn>().chnum = -1;
 		Button("BtnNextCoffin", 0.8f, 0.5f, coffins).AddComponent<BtnChngCoffn>().chnum = 1;
-		BtnCheckbox checkbox = Button("BtnCheckbox", 0.5f, 0.2f, coffins).AddComponent<BtnCheckbox>();
-		checkbox.CheckTex = Tex("CheckTex");
-		checkbox.LockTex = Tex("LockTex");
-		checkbox.EmptyTex = Tex("EmptyTex");
-		GameObject coffinPreview = Model("CoffinMenu", coffins);
-		CoffinMenu coffinMenu = coffinPreview.AddComponent<CoffinMenu>();
-		coffinMenu.texa = Tex("texa");
-		coffinMenu.texb = Tex("texb");
-		coffinMenu.texc = Tex("texc");
-		coffinMenu.texd = Tex("texd");
-		coffinMenu.texe = Tex("texe");
-		coffinMenu.texf = new Material("texf");
-		coffinMenu.texg = Tex("texg");
-		coffinMenu.texh = Tex("texh");
-		coffinMenu.texi = Tex("texi");
-		coffinMenu.defmat = new Material("defmat");
+		Art(Button("BtnCheckbox", 0.5f, 0.2f, coffins).AddComponent<BtnCheckbox>());
+		Art(Model("CoffinMenu", coffins).AddComponent<CoffinMenu>());
 
 		menu.GuyShop = Shop("GuyShop");
 		Transform guys = menu.GuyShop.transform;
 		Button("BtnPrevGuy", 0.2f, 0.5f, guys).AddComponent<BtnDeadChng>().chnum = -1;
 		Button("BtnNextGuy", 0.8f, 0.5f, guys).AddComponent<BtnDeadChng>().chnum = 1;
-		BtnCheckGuy checkGuy = Button("BtnCheckGuy", 0.5f, 0.2f, guys).AddComponent<BtnCheckGuy>();
-		checkGuy.CheckTex = Tex("CheckTex");
-		checkGuy.LockTex = Tex("LockTex");
-		checkGuy.EmptyTex = Tex("EmptyTex");
-		DeadMenu deadMenu = Passenger("DeadMenu", guys).AddComponent<DeadMenu>();
-		deadMenu.texa = new Material("texa");
-		deadMenu.texb = new Material("texb");
-		deadMenu.texc = new Material("texc");
-		deadMenu.texd = new Material("texd");
-		deadMenu.texe = new Material("texe");
-		deadMenu.texf = new Material("texf");
+		Art(Button("BtnCheckGuy", 0.5f, 0.2f, guys).AddComponent<BtnCheckGuy>());
+		Art(Passenger("DeadMenu", guys).AddComponent<DeadMenu>());
 
 		menu.CarShop = Shop("CarShop");
 		Transform cars = menu.CarShop.transform;
 		Button("BtnPrevCar", 0.2f, 0.5f, cars).AddComponent<BtnChngCar>().chnum = -1;
 		Button("BtnNextCar", 0.8f, 0.5f, cars).AddComponent<BtnChngCar>().chnum = 1;
-		BtnCheckCar checkCar = Button("BtnCheckCar", 0.5f, 0.2f, cars).AddComponent<BtnCheckCar>();
-		checkCar.CheckTex = Tex("CheckTex");
-		checkCar.LockTex = Tex("LockTex");
-		checkCar.EmptyTex = Tex("EmptyTex");
+		Art(Button("BtnCheckCar", 0.5f, 0.2f, cars).AddComponent<BtnCheckCar>());
 		GameObject carPreview = Obj("CarMenuChng", cars);
 		CarMenuChng carMenu = carPreview.AddComponent<CarMenuChng>();
 		carMenu.HearseA = Model("HearseA", carPreview.transform);
@@ -157,13 +132,7 @@ public static class Scenes
 		GameObject times = Label("DrawLvlTimes", 0.8f, 0.95f, null);
 		times.AddComponent<GUITexture>();
 		Button("DrawStarTmB", 0.75f, 0.95f, times.transform);
-		DrawLvlTimes lvlTimes = times.AddComponent<DrawLvlTimes>();
-		lvlTimes.texa = Tex("texa");
-		lvlTimes.texb = Tex("texb");
-		lvlTimes.texc = Tex("texc");
-		lvlTimes.texd = Tex("texd");
-		lvlTimes.stexa = Tex("stexa");
-		lvlTimes.stexb = Tex("stexb");
+		Art(times.AddComponent<DrawLvlTimes>());
 		Label("DrawLvlNum", 0.5f, 0.8f, null).AddComponent<DrawLvlNum>();
 		Button("DestrOnGas", 0.5f, 0.5f, null).AddComponent<DestrOnGas>();
 		Button("BtnStars", 0.05f, 0.92f, null).AddComponent<BtnStars>();
@@ -172,12 +141,7 @@ public static class Scenes
 		card.GetComponent<GUITexture>().enabled = false;
 		Label("DrawEndTxt", 0.5f, 0.6f, card.transform);
 		card.AddComponent<FinishCardScr>();
-		FinishStarsScr stars = Button("FinishStars", 0.5f, 0.8f, null).AddComponent<FinishStarsScr>();
-		stars.stars1 = Tex("stars1");
-		stars.stars2 = Tex("stars2");
-		stars.stars3 = Tex("stars3");
-		stars.stars4 = Tex("stars4");
-		stars.stars5 = Tex("stars5");
+		Art(Button("FinishStars", 0.5f, 0.8f, null).AddComponent<FinishStarsScr>());
 		Button("BtnRetry2", 0.35f, 0.3f, null).AddComponent<BtnRetry2>();
 		Button("BtnExitLvl2", 0.65f, 0.3f, null).AddComponent<BtnExitLvl2>();
 		Button("BtnNext", 0.8f, 0.3f, null).AddComponent<BtnNext>();
@@ -194,7 +158,7 @@ public static class Scenes
 		Model("TiltWheel", null).AddComponent<SimpleRotate>();
 		GameObject sky = Model("Sky", null);
 		Button("DrawNightGfx", 0.5f, 0.5f, sky.transform).GetComponent<GUITexture>().enabled = false;
-		sky.AddComponent<SkyScr>().SkyNight = Tex("SkyNight");
+		Art(sky.AddComponent<SkyScr>());
 
 		GameObject spawner = Obj("Spawner");
 		spawner.transform.position = new Vector3(-189, 98.73f, 296);
@@ -225,15 +189,12 @@ public static class Scenes
 		car.AddComponent<Collider>();
 		Sound(car, 1).loop = true;
 		Transform t = car.transform;
-		CarScript script = car.AddComponent<CarScript>();
+		CarScript script = Art(car.AddComponent<CarScript>());
 		script.FLWheel = Wheel("FLWheel", t, -1);
 		script.FRWheel = Wheel("FRWheel", t, 1);
 		script.checkprtc = checkprtc;
 		script.carHitCar = carHitCar;
 		script.tmpText = tmpText;
-		script.texa = Tex("texa");
-		script.texb = Tex("texb");
-		script.texc = Tex("texc");
 		Model("BrakeLights", t).SetActive(false);
 		Model("FrontWheels", t);
 		Model("BackWheels", t);
@@ -242,26 +203,11 @@ public static class Scenes
 		coffin.AddComponent<Collider>();
 		Sound(coffin, 1);
 		coffin.AddComponent<ExitObjScr>();
-		CoffinTex coffinTex = coffin.AddComponent<CoffinTex>();
-		coffinTex.texa = Tex("texa");
-		coffinTex.texb = Tex("texb");
-		coffinTex.texc = Tex("texc");
-		coffinTex.texd = Tex("texd");
-		coffinTex.texe = Tex("texe");
-		coffinTex.texf = Tex("texf");
-		coffinTex.texg = Tex("texg");
-		coffinTex.texh = Tex("texh");
-		coffinTex.texi = Tex("texi");
+		Art(coffin.AddComponent<CoffinTex>());
 		GameObject passenger = Passenger("DeadGuy", t);
 		passenger.tag = "DeadGuyTag";
 		passenger.AddComponent<Collider>();
-		DeadTex deadTex = passenger.AddComponent<DeadTex>();
-		deadTex.texa = new Material("texa");
-		deadTex.texb = new Material("texb");
-		deadTex.texc = new Material("texc");
-		deadTex.texd = new Material("texd");
-		deadTex.texe = new Material("texe");
-		deadTex.texf = new Material("texf");
+		Art(passenger.AddComponent<DeadTex>());
 		return Prefab(car);
 	}
 
@@ -290,10 +236,7 @@ public static class Scenes
 		car.AddComponent<Collider>();
 		Model("vehbody", car.transform);
 		car.AddComponent<AICarScr>();
-		CarTexScr paint = car.AddComponent<CarTexScr>();
-		paint.texa = Tex("texa");
-		paint.texb = Tex("texb");
-		paint.texc = Tex("texc");
+		Art(car.AddComponent<CarTexScr>());
 		return Prefab(car);
 	}
 
@@ -379,4 +322,15 @@ public static class Scenes
 	}
 
 	static Texture2D Tex(string name) { return new Texture2D(1, 1) { name = name }; }
+
+	/// <summary>Fills the script's art fields with blank placeholders named after the field.</summary>
+	static T Art<T>(T script) where T : Component
+	{
+		foreach (FieldInfo field in typeof(T).GetFields())
+			if (field.FieldType == typeof(Texture2D))
+				field.SetValue(script, Tex(field.Name));
+			else if (field.FieldType == typeof(Material))
+				field.SetValue(script, new Material(field.Name));
+		return script;
+	}
 }
