@@ -117,7 +117,7 @@ namespace UnityEngine
 	{
 		public Vector3 velocity;
 		public Vector3 centerOfMass;
-		/// <summary>The forces added since the host last read them, for the physics engine's part.</summary>
+		/// <summary>The sum of the forces that the scripts added, for the physics engine's part.</summary>
 		public Vector3 addedForce;
 
 		public void AddForceAtPosition(Vector3 force, Vector3 position) { addedForce = addedForce + force; }

@@ -78,7 +78,7 @@ public class LevelTests : Game
 		Assert.InRange(Vector3.Distance(camera.position, Hearse.transform.position), 5.8f, 5.9f);
 		Transform arrow = Find("Arrow").transform;
 		Vector3 toGoal = (Find("EndSpot(Clone)").transform.position - arrow.position).normalized;
-		Assert.True(Vector3.Dot(arrow.forward, toGoal) > 0.999f);
+		Assert.True(Vector3.Distance(arrow.forward, toGoal) < 0.01f);
 	}
 
 	[Theory]
@@ -393,7 +393,7 @@ public class LevelTests : Game
 		Level();
 		Do("move HearsePref(Clone) -189 98.73 152", "wait 2");
 		Transform camera = Camera.main.transform;
-		Assert.True(Vector3.Dot(Find("Tree").transform.forward, camera.forward) < -0.999f);
+		Assert.True(Vector3.Distance(Find("Tree").transform.forward, -camera.forward) < 0.01f);
 		Assert.NotNull(Find("LampLight"));
 		Assert.True(Vector3.Distance(Find("CamShadow").transform.position, camera.position) < 0.01f);
 		Vector3 cloud = Find("Cloud").transform.position;
