@@ -39,12 +39,13 @@ public static class Commands
 			case "down/1":
 				if ((a = Named(words[1])) == null)
 					return;
-				if (a.GetComponent<GUITexture>() == null)
+				GUITexture button = a.GetComponent<GUITexture>();
+				if (button == null)
 				{
 					Console.WriteLine(words[1] + " has no GUITexture");
 					return;
 				}
-				Rect r = a.GetComponent<GUITexture>().GetScreenRect();
+				Rect r = button.GetScreenRect();
 				int finger = Host.TouchDown(new Vector2(r.x + r.width / 2, r.y + r.height / 2));
 				Host.Frame();
 				if (words[0] == "down")

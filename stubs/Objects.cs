@@ -39,7 +39,6 @@ namespace UnityEngine
 	{
 		public string tag = "Untagged";
 		internal bool activeSelf = true;
-		internal bool isPrefab;
 		internal readonly List<Component> components = new List<Component>();
 		public readonly Transform transform;
 
