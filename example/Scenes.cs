@@ -79,7 +79,7 @@ public static class Scenes
 		shopText.AddComponent<ShopTxtScr>();
 		shopText.AddComponent<GUITextFix>();
 		Label("DrawUnlcked", 0.8f, 0.95f, null).AddComponent<DrawUnlcked>();
-		GameObject notCash = Label("TmpNotCash", 0.5f, 0.6f, null);
+		GameObject notCash = Label("TmpNotCash", 0.5f, 0.6f, null, "TmpNotCash");
 		notCash.GetComponent<GUIText>().enabled = false;
 		Button("NotBG", 0.5f, 0.6f, notCash.transform).SetActive(false);
 		notCash.AddComponent<TmpNotCash>();
@@ -93,6 +93,7 @@ public static class Scenes
 		GameObject camera = Camera(new Vector3(-189, 102, 140));
 		camera.AddComponent<CamSrc>();
 
+		Model("Arrow", null).AddComponent<ArrowScr>();
 		GameInit init = Obj("GameInit").AddComponent<GameInit>();
 		GameObject checkText = Prefab(Label("CheckText", 0.5f, 0.6f, null, "CheckText"));
 		checkText.AddComponent<TmpTxtScr>();
@@ -118,10 +119,12 @@ public static class Scenes
 		init.CoinsBPref.AddComponent<Collider>();
 		init.CoinsBPref.AddComponent<CoinPickScr>().tmpText = coinText;
 
+		GameObject pedals = Obj("Pedals");
+		pedals.AddComponent<ControllsCheckScr>().isButtons = 0;
+		Button("BtnGas", 0.9f, 0.15f, pedals.transform).AddComponent<BtnCarControl>().BtnId = 1;
+		Button("BtnBrake", 0.75f, 0.15f, pedals.transform).AddComponent<BtnCarControl>().BtnId = 2;
 		GameObject controls = Obj("Controls");
 		controls.AddComponent<ControllsCheckScr>();
-		Button("BtnGas", 0.9f, 0.15f, controls.transform).AddComponent<BtnCarControl>().BtnId = 1;
-		Button("BtnBrake", 0.75f, 0.15f, controls.transform).AddComponent<BtnCarControl>().BtnId = 2;
 		Button("BtnLeft", 0.1f, 0.15f, controls.transform).AddComponent<BtnAtk1>().isLeft = 3;
 		Button("BtnRight", 0.25f, 0.15f, controls.transform).AddComponent<BtnAtk1>().isLeft = 4;
 
@@ -154,7 +157,6 @@ public static class Scenes
 		pauseMenu.SetActive(false);
 		Button("BtnPause", 0.95f, 0.92f, null).AddComponent<PauseScript>().pauseMenu = pauseMenu;
 
-		Model("Arrow", null).AddComponent<ArrowScr>();
 		Model("TiltWheel", null).AddComponent<SimpleRotate>();
 		GameObject sky = Model("Sky", null);
 		Button("DrawNightGfx", 0.5f, 0.5f, sky.transform).GetComponent<GUITexture>().enabled = false;

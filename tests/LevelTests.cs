@@ -97,14 +97,16 @@ public class LevelTests : Game
 	}
 
 	[Fact]
-	public void TiltControlsRemoveTheButtonsAndSteerByTheDevice()
+	public void TiltControlsRemoveTheSteeringButtonsAndSteerByTheDeviceWhileGasStillDrives()
 	{
 		Level("CtrlOpts=1");
-		Assert.Null(Find("BtnGas"));
-		Do("tilt 0.5", "wait 0.02");
+		Assert.Null(Find("BtnLeft"));
+		Assert.Null(Find("BtnRight"));
+		Do("tilt 0.5", "press UpArrow", "wait 0.02");
+		Assert.Equal(0.16f, Car.FLWheel.motorTorque, 4);
 		Assert.Equal(12, Car.FLWheel.steerAngle, 3);
 		Assert.Equal(348, Find("TiltWheel").transform.localEulerAngles.z, 2);
-		Do("tilt 0");
+		Do("tilt 0", "release UpArrow");
 	}
 
 	[Fact]
@@ -131,8 +133,11 @@ public class LevelTests : Game
 		Assert.NotNull(Find("CheckText(Clone)"));
 		Assert.NotNull(Find("checkprtc(Clone)"));
 		Assert.True(goal == null);
-		Assert.NotNull(Find("EndSpot(Clone)"));
 		Assert.InRange(GameInit.spotpos, spot + 1, spot + 3);
+		Do("wait 0.02");
+		Transform arrow = Find("Arrow").transform;
+		Vector3 toGoal = (Find("EndSpot(Clone)").transform.position - arrow.position).normalized;
+		Assert.True(Vector3.Distance(arrow.forward, toGoal) < 0.01f);
 	}
 
 	[Fact]
