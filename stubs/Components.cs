@@ -117,10 +117,8 @@ namespace UnityEngine
 	{
 		public Vector3 velocity;
 		public Vector3 centerOfMass;
-		/// <summary>The sum of the forces that the scripts added, for the physics engine's part.</summary>
-		public Vector3 addedForce;
 
-		public void AddForceAtPosition(Vector3 force, Vector3 position) { addedForce = addedForce + force; }
+		public void AddForceAtPosition(Vector3 force, Vector3 position) { }
 	}
 
 	public class Collider : Component { }

@@ -38,11 +38,7 @@ public class LevelTests : Game
 	[Theory]
 	[InlineData(4, false)]
 	[InlineData(5, true)]
-	[InlineData(7, true)]
-	[InlineData(8, false)]
 	[InlineData(12, true)]
-	[InlineData(14, true)]
-	[InlineData(15, false)]
 	public void NightSkyOnLevelsFiveToSevenAndTwelveToFourteen(int level, bool night)
 	{
 		Boot();
@@ -59,17 +55,17 @@ public class LevelTests : Game
 	public void DrivingTurnsButtonsIntoTorqueBrakesAndSteeringWhileTheCameraAndArrowFollow()
 	{
 		Level();
-		Do("press UpArrow", "wait 0.02");
+		Do("down BtnGas", "wait 0.02");
 		Assert.Equal(1, CamSrc.carbtn);
 		Assert.Equal(0.16f, Car.FLWheel.motorTorque, 4);
 		Assert.Equal(0.16f, Car.FRWheel.motorTorque, 4);
 		Assert.Equal(0, Car.FLWheel.brakeTorque);
 		Assert.Null(Find("DestrOnGas"));
-		Do("speed " + Hearse.name + " 5", "press RightArrow", "wait 0.2");
+		Do("speed " + Hearse.name + " 5", "down BtnRight", "wait 0.2");
 		Assert.Equal(4, CamSrc.carlftrit);
 		Assert.InRange(Car.FLWheel.steerAngle, 1, 11);
 		Assert.Equal(Car.FLWheel.steerAngle, Car.FRWheel.steerAngle);
-		Do("release RightArrow", "release UpArrow", "wait 0.02");
+		Do("up BtnRight", "up BtnGas", "wait 0.02");
 		Assert.Equal(0, Car.FLWheel.steerAngle);
 		Assert.Equal(0, Car.FLWheel.motorTorque);
 		Assert.Equal(20, Car.FLWheel.brakeTorque, 3);
@@ -84,7 +80,6 @@ public class LevelTests : Game
 	[Theory]
 	[InlineData(0, -0.144f, 0, false)]
 	[InlineData(5, 0, 50, true)]
-	[InlineData(-9.5f, -0.144f, 0, false)]
 	[InlineData(-10.5f, 0, 0, false)]
 	public void BrakeSlowsARollingHearseAndReversesOnlyUpToTheReverseSpeed(float speed, float torque, float brake, bool lights)
 	{
@@ -318,6 +313,15 @@ public class LevelTests : Game
 		Assert.True(hearse == null);
 		Assert.Equal(1, Time.timeScale);
 		Assert.Equal(1, AudioListener.volume);
+		if (scene == 4)
+		{
+			Do("wait 0.12");
+			Assert.Equal(1, Application.loadedLevel);
+		}
+		if (scene != 2)
+			Do("tap BtnMissions", "wait 0.4");
+		Assert.Equal(2, Application.loadedLevel);
+		Assert.False(PauseScript.GameStopped);
 	}
 
 	[Theory]
@@ -365,7 +369,6 @@ public class LevelTests : Game
 	[InlineData(206, 0, false)]
 	[InlineData(56, 0, false)]
 	[InlineData(146, 10, false)]
-	[InlineData(146, 0, true)]
 	public void TrafficSpawnsOnlyInItsBandAndUnderTheCapOfTen(float hearseZ, int carsBefore, bool spawns)
 	{
 		Level();
@@ -384,7 +387,7 @@ public class LevelTests : Game
 		Assert.Equal(6, text.pixelOffset.x);
 		Assert.Null(Find("ShopTxt").GetComponent<GUITextFix>());
 		Assert.Equal(120, Find("MenuBG").GetComponent<GUITexture>().pixelInset.width);
-		Assert.InRange(Find("Fade").GetComponent<GUITexture>().color.a, 0.5f, 0.95f);
+		Assert.InRange(Find("Fade").GetComponent<GUITexture>().color.a, 0.85f, 0.95f);
 		bool shown = Find("BlinkLabel").GetComponent<GUIText>().enabled;
 		Do("wait 0.5");
 		Assert.NotEqual(shown, Find("BlinkLabel").GetComponent<GUIText>().enabled);

@@ -16,19 +16,12 @@ public class MenuTests : Game
 		Assert.Equal(1, SaveLoadScr.cofnc);
 		Assert.Equal(1, SaveLoadScr.CtrlOpts);
 		Assert.Equal(0, SaveLoadScr.musicenable);
+		Assert.Equal(new[] { 0, 0, 0, 0, 1, 0, 0, 1, 0, 0 }, new[] {
+			SaveLoadScr.besttime, SaveLoadScr.bestchecks, SaveLoadScr.carb, SaveLoadScr.carc, SaveLoadScr.selguy,
+			SaveLoadScr.guyb, SaveLoadScr.guyf, SaveLoadScr.selcofn, SaveLoadScr.cofnb, SaveLoadScr.cofni });
 		Assert.Equal(0, Application.loadedLevel);
 		Do("wait 0.12");
 		Assert.Equal(1, Application.loadedLevel);
-	}
-
-	[Fact]
-	public void SaveLoadScrKeepsTheDefaultsOnAnEmptyPrefsFile()
-	{
-		Boot();
-		Assert.Equal(new[] { 0, 0, 0, 1, 0, 0, 1, 0, 0, 1, 0, 0, 2, 1 }, new[] {
-			SaveLoadScr.gmney, SaveLoadScr.besttime, SaveLoadScr.bestchecks, SaveLoadScr.selcar, SaveLoadScr.carb, SaveLoadScr.carc,
-			SaveLoadScr.selguy, SaveLoadScr.guyb, SaveLoadScr.guyf, SaveLoadScr.selcofn, SaveLoadScr.cofnb, SaveLoadScr.cofni,
-			SaveLoadScr.CtrlOpts, SaveLoadScr.musicenable });
 	}
 
 	[Fact]
