@@ -72,9 +72,7 @@ public class LevelTests : Game
 		Transform camera = Camera.main.transform;
 		Assert.Equal(Hearse.transform.position.y + 3, camera.position.y, 3);
 		Assert.InRange(Vector3.Distance(camera.position, Hearse.transform.position), 5.8f, 5.9f);
-		Transform arrow = Find("Arrow").transform;
-		Vector3 toGoal = (Find("EndSpot(Clone)").transform.position - arrow.position).normalized;
-		Assert.True(Vector3.Distance(arrow.forward, toGoal) < 0.01f);
+		AssertTheArrowFacesTheGoal();
 	}
 
 	[Theory]
@@ -130,9 +128,7 @@ public class LevelTests : Game
 		Assert.True(goal == null);
 		Assert.InRange(GameInit.spotpos, spot + 1, spot + 3);
 		Do("wait 0.02");
-		Transform arrow = Find("Arrow").transform;
-		Vector3 toGoal = (Find("EndSpot(Clone)").transform.position - arrow.position).normalized;
-		Assert.True(Vector3.Distance(arrow.forward, toGoal) < 0.01f);
+		AssertTheArrowFacesTheGoal();
 	}
 
 	[Fact]
@@ -410,5 +406,12 @@ public class LevelTests : Game
 		Assert.Null(Find("ArrowHide").GetComponent<ArrowHideScr>());
 		Do("move HearsePref(Clone) 100 98.73 146", "wait 0.1");
 		Assert.Null(Find("LampLight"));
+	}
+
+	static void AssertTheArrowFacesTheGoal()
+	{
+		Transform arrow = Find("Arrow").transform;
+		Vector3 toGoal = (Find("EndSpot(Clone)").transform.position - arrow.position).normalized;
+		Assert.True(Vector3.Distance(arrow.forward, toGoal) < 0.01f);
 	}
 }
