@@ -26,6 +26,7 @@ public class AICarScr : MonoBehaviour {
         {
             GameInit.AICars -= 1;
             Destroy(gameObject);
+            return;
         }
 		
 		float dist = Vector3.Distance(player.transform.position, transform.position);

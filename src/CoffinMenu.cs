@@ -11,13 +11,18 @@ public class CoffinMenu : MonoBehaviour {
 	public Texture2D texh;
 	public Texture2D texi;
 	public Material defmat;
+	int shownsel;
 
 	/// <summary>
 	/// Runs every frame, so the preview follows cofsel live; values outside 1 to 9 leave the
-	/// current look.
+	/// current look. A selection is applied once, when it changes, as each reading of
+	/// renderer.material after defmat is set makes a new copy of it.
 	/// </summary>
 	public void LateUpdate()
 	{
+		if (BtnCheckbox.cofsel == shownsel)
+			return;
+		shownsel = BtnCheckbox.cofsel;
 		switch (BtnCheckbox.cofsel)
 		{
 		case 1:

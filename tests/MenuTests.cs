@@ -52,6 +52,9 @@ public class MenuTests : Game
 		Assert.Equal("Cardboard\n\nPrice: $700", Text("ShopTxt"));
 		Assert.Equal("LockTex", Image("BtnCheckbox"));
 		Assert.Equal("texb", Paint("CoffinMenu"));
+		Material shown = Find("CoffinMenu").GetComponent<Renderer>().sharedMaterial;
+		Do("wait 0.1");
+		Assert.Same(shown, Find("CoffinMenu").GetComponent<Renderer>().sharedMaterial);
 		Do("tap BtnCheckbox");
 		Assert.Equal(300, SaveLoadScr.gmney);
 		Assert.Equal(300, Pref("gmcsh"));
