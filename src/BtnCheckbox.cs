@@ -28,7 +28,6 @@ public class BtnCheckbox : MonoBehaviour
 
 	public virtual void LateUpdate()
 	{
-		bool flag = true;
 		// Wraps the index into 1..9 before use, so stepping past 9 returns to 1 and below 1
 		// returns to 9.
 		if (cofsel > 9)
@@ -48,7 +47,7 @@ public class BtnCheckbox : MonoBehaviour
 				{
 					// canselect comes from the previous frame's state pass below, so a tap acts on
 					// the lock state drawn last frame.
-					if (canselect == flag)
+					if (canselect)
 					{
 						audio.Play();
 						// Tapping an owned item makes it the selection and saves it at once.

@@ -11,13 +11,12 @@ public class BtnNext : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
 		if (Input.touchCount > 0)
 		{
 			for (int i = 0; i < Input.touchCount; i++)
 			{
 				Touch touch = Input.GetTouch(i);
-				if (touch.phase == TouchPhase.Began && guiTexture.HitTest(touch.position) && GameInit.lvlclear == flag)
+				if (touch.phase == TouchPhase.Began && guiTexture.HitTest(touch.position) && GameInit.lvlclear)
 				{
 					AudioListener.volume = 1f;
 					audio.Play();

@@ -10,13 +10,12 @@ public class BtnResume : MonoBehaviour
 
 	public virtual void LateUpdate()
 	{
-		bool flag = true;
 		if (Input.touchCount > 0)
 		{
 			for (int i = 0; i < Input.touchCount; i++)
 			{
 				Touch touch = Input.GetTouch(i);
-				if (touch.phase == TouchPhase.Began && guiTexture.HitTest(touch.position) && PauseScript.GameStopped == flag)
+				if (touch.phase == TouchPhase.Began && guiTexture.HitTest(touch.position) && PauseScript.GameStopped)
 				{
 					PauseScript.doresume = true;
 				}

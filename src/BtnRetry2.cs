@@ -15,8 +15,7 @@ public class BtnRetry2 : MonoBehaviour
 
 	public virtual void LateUpdate()
 	{
-		bool flag = true;
-		if (GameInit.lvlclear == flag)
+		if (GameInit.lvlclear)
 		{
 			guiTexture.enabled = true;
 		}
@@ -25,7 +24,7 @@ public class BtnRetry2 : MonoBehaviour
 			for (int i = 0; i < Input.touchCount; i++)
 			{
 				Touch touch = Input.GetTouch(i);
-				if (touch.phase == TouchPhase.Began && guiTexture.HitTest(touch.position) && GameInit.lvlclear == flag)
+				if (touch.phase == TouchPhase.Began && guiTexture.HitTest(touch.position) && GameInit.lvlclear)
 				{
 					AudioListener.volume = 1f;
 					audio.Play();

@@ -192,8 +192,7 @@ public class CarScript : MonoBehaviour
 	/// </summary>
 	public virtual void OnTriggerEnter(Collider other)
 	{
-		var isDedguyTrg = true;
-		if (other.gameObject.tag == "Finish" && GameInit.hasDeadguy == isDedguyTrg && !GameInit.dochange)
+		if (other.gameObject.tag == "Finish" && GameInit.hasDeadguy && !GameInit.dochange)
 		{
 			GameInit.dochange = true;
 			DrawTime.GameTime += 20;

@@ -14,9 +14,8 @@ public class CoinPickScr : MonoBehaviour {
 
 	public virtual void OnTriggerEnter(Collider other)
 	{
-		var isDedguyTrg = true;
         // Coins count only with the dead guy aboard; destroying the coin stops a second pickup.
-        if (other.gameObject.tag == "Player" && GameInit.hasDeadguy == isDedguyTrg)
+        if (other.gameObject.tag == "Player" && GameInit.hasDeadguy)
         {
 			SaveLoadScr.gmney += 10;
             Instantiate(tmpText, transform.position, Quaternion.identity);

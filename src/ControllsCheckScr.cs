@@ -18,9 +18,8 @@ public class ControllsCheckScr : MonoBehaviour {
 
     public void LateUpdate()
     {
-        var isexit = true;
         // It is also removed once the level is cleared.
-        if (GameInit.lvlclear == isexit)
+        if (GameInit.lvlclear)
         {
             Destroy(gameObject);
         }

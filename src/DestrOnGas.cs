@@ -7,12 +7,11 @@ public class DestrOnGas : MonoBehaviour {
     /// </summary>
     public virtual void Start()
     {
-		var isFreeRideEnable = true;
         if (SaveLoadScr.lvlsel > 1)
         {
             Destroy(gameObject);
         }
-		if (SaveLoadScr.isFreeRide == isFreeRideEnable)
+		if (SaveLoadScr.isFreeRide)
         {
             Destroy(gameObject);
         }

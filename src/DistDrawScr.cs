@@ -17,10 +17,9 @@ public class DistDrawScr : MonoBehaviour
 
 	public virtual void LateUpdate()
 	{
-		bool flag = true;
 		float num = Vector3.Distance(Camera.main.transform.position, base.transform.position);
 		// While the main camera is disabled, DrawPart keeps whatever state it last had.
-		if (Camera.main.enabled == flag)
+		if (Camera.main.enabled)
 		{
 			// A distance exactly equal to range hides the part.
 			if (num < range)

@@ -33,8 +33,7 @@ public class DrawBestTm : MonoBehaviour
 
 	public virtual void LateUpdate()
 	{
-		bool op = true;
-		if (updtxt == op)
+		if (updtxt)
 		{
 			// Cleared before the rebuild, so a tick in a later frame sets it again.
 			updtxt = false;

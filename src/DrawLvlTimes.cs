@@ -24,9 +24,8 @@ public class DrawLvlTimes : MonoBehaviour
 	/// </summary>
 	public virtual void Start()
 	{
-		bool op = true;
 		starsObj = base.gameObject;
-		if (SaveLoadScr.isFreeRide == op)
+		if (SaveLoadScr.isFreeRide)
 		{
 			UnityEngine.Object.Destroy(base.gameObject);
 		}
@@ -43,12 +42,11 @@ public class DrawLvlTimes : MonoBehaviour
 		}
 		// A pckdstars value of 1 or 2 swaps the DrawStarTmB texture. Any other value leaves it
 		// unchanged.
-		int i = FinishCardScr.pckdstars;
-		if (i == 1)
+		if (FinishCardScr.pckdstars == 1)
 		{
 			base.transform.Find("DrawStarTmB").guiTexture.texture = stexa;
 		}
-		else if (i == 2)
+		else if (FinishCardScr.pckdstars == 2)
 		{
 			base.transform.Find("DrawStarTmB").guiTexture.texture = stexb;
 		}

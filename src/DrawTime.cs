@@ -15,14 +15,12 @@ public class DrawTime : MonoBehaviour
 
 	public virtual void Start()
 	{
-		bool flag = true;
-		DrawTime drawTime = this;
 		// Reset on every Start because the field is static. With 50, the loop ticks until -1, and
 		// the last draw shows "-1''".
 		GameTime = 50;
 		started = false;
-		StartCoroutine_Auto(drawTime.CheckTime());
-		if (SaveLoadScr.isFreeRide == flag)
+		StartCoroutine(CheckTime());
+		if (SaveLoadScr.isFreeRide)
 		{
 			UnityEngine.Object.Destroy(gameObject);
 		}
@@ -35,7 +33,6 @@ public class DrawTime : MonoBehaviour
 
 	private IEnumerator CheckTime()
 	{
-		bool op = true;
 		while (GameTime > -1)
 		{
 			// Counting only begins once CamSrc.carbtn goes above zero.
@@ -47,7 +44,7 @@ public class DrawTime : MonoBehaviour
 			yield return new WaitForSeconds(1);
 			// One tick lowers the countdown and raises the driven total, then tells DrawBestTm to
 			// redraw.
-			if (!GameInit.lvlclear && started == op)
+			if (!GameInit.lvlclear && started)
 			{
 				GameTime--;
 				DrawBestTm.tmpbesttime++;

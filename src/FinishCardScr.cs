@@ -28,10 +28,9 @@ public class FinishCardScr : MonoBehaviour
 
 	public virtual void LateUpdate()
 	{
-		bool obj = true;
 		// The texture's enabled state makes this a one-time step, so the summary text is built
 		// once when the level clears.
-		if (GameInit.lvlclear == obj && !guiTexture.enabled)
+		if (GameInit.lvlclear && !guiTexture.enabled)
 		{
 			guiTexture.enabled = true;
 			// Gives lines like "Time Driven:40''", "Best:…", "Checkpoints:…", "Best:…" and "Your

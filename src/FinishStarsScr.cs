@@ -26,8 +26,7 @@ public class FinishStarsScr : MonoBehaviour
 
 	public virtual void LateUpdate()
 	{
-		bool op = true;
-		if (GameInit.lvlclear == op)
+		if (GameInit.lvlclear)
 		{
 			// Only values 1 to 5 show stars. Any other value, such as the reset value 0, leaves
 			// the texture hidden.

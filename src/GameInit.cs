@@ -78,11 +78,9 @@ public class GameInit : MonoBehaviour{
 
     public virtual void Update(){
 
-        bool bu=true;
-
         // dochange is raised outside this class. It is cleared here so each request advances the
         // goal only once.
-        if(GameInit.dochange==bu){
+        if(GameInit.dochange){
             // This advances by 1 to 3, so some layouts are skipped at random. Past 23 it wraps to
             // a fresh 1 to 3; for example 22 + 3 = 25 becomes 1, 2 or 3.
             GameInit.spotpos= GameInit.spotpos+UnityEngine.Random.Range((int)1,(int)4);
@@ -143,9 +141,8 @@ public class GameInit : MonoBehaviour{
     /// goal, stars or coins.
     /// </summary>
     public virtual void ChangeSpot(){
-        bool bu=true;
         // Free ride spawns no goal, stars or coins and also skips setting ArrowScr.updarw.
-        if(SaveLoadScr.isFreeRide==bu)return;
+        if(SaveLoadScr.isFreeRide)return;
 
         GameObject EndSpotRef;
         GameObject StarPic;

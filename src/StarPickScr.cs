@@ -11,9 +11,8 @@ public class StarPickScr : UnityEngine.MonoBehaviour {
 		((UnityEngine.Component)this).transform.localEulerAngles = euler;
 	}
 	public void OnTriggerEnter(UnityEngine.Collider other) {
-		bool required = true;
 		// Counts only when the player touches it while GameInit.hasDeadguy is true.
-		if (((UnityEngine.Component)other).gameObject.tag == "Player" && GameInit.hasDeadguy == required) {
+		if (((UnityEngine.Component)other).gameObject.tag == "Player" && GameInit.hasDeadguy) {
 			// The star is moved far below the level so it can't trigger again while its sound
 			// plays for the second before destruction.
 			int hiddenY = -999;

@@ -120,8 +120,6 @@ namespace UnityEngine
 	{
 		/// <summary>Runs the routine up to its first yield now, and on in later frames.</summary>
 		public void StartCoroutine(IEnumerator routine) { Host.RunCoroutine(this, routine); }
-
-		public void StartCoroutine_Auto(IEnumerator routine) { Host.RunCoroutine(this, routine); }
 	}
 
 	/// <summary>Position and rotation, kept relative to the parent (scale is not modelled).</summary>
