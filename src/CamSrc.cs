@@ -20,7 +20,7 @@ public class CamSrc : MonoBehaviour
 
 	public virtual void Start()
 	{
-		CamSrc.carspeed = (int)(0);
+		CamSrc.carspeed = 0;
 		CamSrc.carbtn = 0;
 		CamSrc.carlftrit = 0;
 		if (SaveLoadScr.musicenable == 0)

@@ -9,7 +9,7 @@ public class SmoothFollow2D : UnityEngine.MonoBehaviour {
 		this.smoothTime = 0.30000001f;
 	}
 	public void Start() {
-		this.thisTransform = ((UnityEngine.Component)this).transform;
+		this.thisTransform = this.transform;
 	}
 	public void Update() {
 		// The velocity is carried between frames through ref. Only x and y follow the target, and

@@ -21,11 +21,11 @@ public class SpnAICarScr : UnityEngine.MonoBehaviour {
 		this.player = UnityEngine.GameObject.FindGameObjectWithTag("Player");
 	}
 	public void LateUpdate() {
-		if ((bool)this.player) {
+		if (this.player) {
 			// The timer runs at double speed. A reset value of 6 to 9 lasts about 2.5 to 4
 			// seconds.
 			this.spnTimer -= 2 * UnityEngine.Time.deltaTime;
-			float distance = UnityEngine.Vector3.Distance(this.player.transform.position, ((UnityEngine.Component)this).transform.position);
+			float distance = UnityEngine.Vector3.Distance(this.player.transform.position, this.transform.position);
 			// Cars spawn only while the player is strictly between 100 and 230 units away and the
 			// timer has dropped below 1. The timer resets even when the spawn below is blocked.
 			if (!(distance <= 100) && !(distance >= 230) && !(this.spnTimer >= 1)) {
@@ -33,7 +33,7 @@ public class SpnAICarScr : UnityEngine.MonoBehaviour {
 				this.spnCar = UnityEngine.Random.Range(1, 5);
 				// Any collider within 6 units of the spawn point, tested at height 105, blocks
 				// this spawn.
-				UnityEngine.Collider[] colliders = UnityEngine.Physics.OverlapSphere(new UnityEngine.Vector3(((UnityEngine.Component)this).transform.position.x, 105, ((UnityEngine.Component)this).transform.position.z), 6f);
+				UnityEngine.Collider[] colliders = UnityEngine.Physics.OverlapSphere(new UnityEngine.Vector3(this.transform.position.x, 105, this.transform.position.z), 6f);
 				// Global cap of 10 traffic cars. The counter is raised before the car is created.
 				if (colliders.Length == 0 && GameInit.AICars < 10) {
 					GameInit.AICars += 1;
@@ -41,20 +41,20 @@ public class SpnAICarScr : UnityEngine.MonoBehaviour {
 					if (this.spnCar == 1) {
 						// Each prefab gets its own spawn height. Every car is turned 90 degrees
 						// from the spawner's yaw.
-						car = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(this.CarPrefA, new UnityEngine.Vector3(((UnityEngine.Component)this).transform.position.x, 98.7f, ((UnityEngine.Component)this).transform.position.z), UnityEngine.Quaternion.identity);
-						car.transform.Rotate(0, ((UnityEngine.Component)this).transform.localEulerAngles.y + 90, 0f);
+						car = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(this.CarPrefA, new UnityEngine.Vector3(this.transform.position.x, 98.7f, this.transform.position.z), UnityEngine.Quaternion.identity);
+						car.transform.Rotate(0, this.transform.localEulerAngles.y + 90, 0f);
 					}
 					if (this.spnCar == 2) {
-						car = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(this.CarPrefB, new UnityEngine.Vector3(((UnityEngine.Component)this).transform.position.x, 101, ((UnityEngine.Component)this).transform.position.z), UnityEngine.Quaternion.identity);
-						car.transform.Rotate(0, ((UnityEngine.Component)this).transform.localEulerAngles.y + 90, 0f);
+						car = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(this.CarPrefB, new UnityEngine.Vector3(this.transform.position.x, 101, this.transform.position.z), UnityEngine.Quaternion.identity);
+						car.transform.Rotate(0, this.transform.localEulerAngles.y + 90, 0f);
 					}
 					if (this.spnCar == 3) {
-						car = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(this.CarPrefC, new UnityEngine.Vector3(((UnityEngine.Component)this).transform.position.x, 98.7f, ((UnityEngine.Component)this).transform.position.z), UnityEngine.Quaternion.identity);
-						car.transform.Rotate(0, ((UnityEngine.Component)this).transform.localEulerAngles.y + 90, 0f);
+						car = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(this.CarPrefC, new UnityEngine.Vector3(this.transform.position.x, 98.7f, this.transform.position.z), UnityEngine.Quaternion.identity);
+						car.transform.Rotate(0, this.transform.localEulerAngles.y + 90, 0f);
 					}
 					if (this.spnCar == 4) {
-						car = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(this.CarPrefD, new UnityEngine.Vector3(((UnityEngine.Component)this).transform.position.x, 99.5f, ((UnityEngine.Component)this).transform.position.z), UnityEngine.Quaternion.identity);
-						car.transform.Rotate(0, ((UnityEngine.Component)this).transform.localEulerAngles.y + 90, 0f);
+						car = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(this.CarPrefD, new UnityEngine.Vector3(this.transform.position.x, 99.5f, this.transform.position.z), UnityEngine.Quaternion.identity);
+						car.transform.Rotate(0, this.transform.localEulerAngles.y + 90, 0f);
 					}
 				}
 			}

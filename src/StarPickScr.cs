@@ -6,26 +6,26 @@ public class StarPickScr : UnityEngine.MonoBehaviour {
 	public void Update() {
 		// Spins 100 degrees per second, taken from total game time rather than accumulated.
 		float angle = 100 * UnityEngine.Time.time;
-		UnityEngine.Vector3 euler = ((UnityEngine.Component)this).transform.localEulerAngles;
+		UnityEngine.Vector3 euler = this.transform.localEulerAngles;
 		euler.y = angle;
-		((UnityEngine.Component)this).transform.localEulerAngles = euler;
+		this.transform.localEulerAngles = euler;
 	}
 	public void OnTriggerEnter(UnityEngine.Collider other) {
 		// Counts only when the player touches it while GameInit.hasDeadguy is true.
-		if (((UnityEngine.Component)other).gameObject.tag == "Player" && GameInit.hasDeadguy) {
+		if (other.gameObject.tag == "Player" && GameInit.hasDeadguy) {
 			// The star is moved far below the level so it can't trigger again while its sound
 			// plays for the second before destruction.
 			int hiddenY = -999;
-			UnityEngine.Vector3 pos = ((UnityEngine.Component)this).transform.position;
+			UnityEngine.Vector3 pos = this.transform.position;
 			pos.y = hiddenY;
-			((UnityEngine.Component)this).transform.position = pos;
+			this.transform.position = pos;
 			// Each star adds 5 to the game time and 100 to the money.
 			DrawTime.GameTime += 5;
 			SaveLoadScr.gmney += 100;
 			DrawBestTm.updtxt = true;
-			((UnityEngine.Component)this).audio.Play();
+			this.audio.Play();
 			UnityEngine.Object.Instantiate(this.tmpText, new UnityEngine.Vector3(0.5f, 0.6f, 100), UnityEngine.Quaternion.identity);
-			UnityEngine.Object.Destroy((UnityEngine.Object)((UnityEngine.Component)this).gameObject, 1f);
+			UnityEngine.Object.Destroy(this.gameObject, 1f);
 		}
 	}
 }

@@ -19,11 +19,11 @@ public class TmpNotCash : UnityEngine.MonoBehaviour {
 		// for one second.
 		if (!(TmpNotCash.showme <= 1)) {
 			TmpNotCash.showme -= 2 * UnityEngine.Time.deltaTime;
-			((UnityEngine.Behaviour)((UnityEngine.Component)this).guiText).enabled = true;
-			((UnityEngine.Component)((UnityEngine.Component)this).transform.Find("NotBG")).gameObject.SetActive(true);
+			this.guiText.enabled = true;
+			this.transform.Find("NotBG").gameObject.SetActive(true);
 		} else {
-			((UnityEngine.Behaviour)((UnityEngine.Component)this).guiText).enabled = false;
-			((UnityEngine.Component)((UnityEngine.Component)this).transform.Find("NotBG")).gameObject.SetActive(false);
+			this.guiText.enabled = false;
+			this.transform.Find("NotBG").gameObject.SetActive(false);
 		}
 	}
 }

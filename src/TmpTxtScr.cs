@@ -4,12 +4,12 @@ public class TmpTxtScr : UnityEngine.MonoBehaviour {
 	}
 	public void Start() {
 		// Lives two seconds. At 0.1 units per second it rises 0.2 in total.
-		UnityEngine.Object.Destroy((UnityEngine.Object)((UnityEngine.Component)this).gameObject, 2f);
+		UnityEngine.Object.Destroy(this.gameObject, 2f);
 	}
 	public void Update() {
-		float newY = ((UnityEngine.Component)this).transform.position.y + 0.1f * UnityEngine.Time.deltaTime;
-		UnityEngine.Vector3 pos = ((UnityEngine.Component)this).transform.position;
+		float newY = this.transform.position.y + 0.1f * UnityEngine.Time.deltaTime;
+		UnityEngine.Vector3 pos = this.transform.position;
 		pos.y = newY;
-		((UnityEngine.Component)this).transform.position = pos;
+		this.transform.position = pos;
 	}
 }

@@ -7,6 +7,6 @@ public class TreeScr : UnityEngine.MonoBehaviour {
 	/// to the screen.
 	/// </summary>
 	public void Update() {
-		((UnityEngine.Component)this).transform.LookAt(((UnityEngine.Component)this).transform.position + ((UnityEngine.Component)UnityEngine.Camera.main).transform.rotation * UnityEngine.Vector3.back, ((UnityEngine.Component)UnityEngine.Camera.main).transform.rotation * UnityEngine.Vector3.up);
+		this.transform.LookAt(this.transform.position + UnityEngine.Camera.main.transform.rotation * UnityEngine.Vector3.back, UnityEngine.Camera.main.transform.rotation * UnityEngine.Vector3.up);
 	}
 }
