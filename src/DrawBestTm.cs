@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -27,8 +26,8 @@ public class DrawBestTm : MonoBehaviour
 		tmpbesttime = 0;
 		updtxt = false;
 		// For example, tmpbesttime 12 and gmney 300 give "Total:12''" and "$:300" on two lines.
-		guiText.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Total:", (object)tmpbesttime), "''"), "\n$:"), (object)SaveLoadScr.gmney);
-		starsObj.guiText.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Total:", (object)tmpbesttime), "''"), "\n$:"), (object)SaveLoadScr.gmney);
+		guiText.text = "Total:" + tmpbesttime + "''\n$:" + SaveLoadScr.gmney;
+		starsObj.guiText.text = "Total:" + tmpbesttime + "''\n$:" + SaveLoadScr.gmney;
 	}
 
 	public virtual void LateUpdate()
@@ -37,8 +36,8 @@ public class DrawBestTm : MonoBehaviour
 		{
 			// Cleared before the rebuild, so a tick in a later frame sets it again.
 			updtxt = false;
-			guiText.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Total:", (object)tmpbesttime), "''"), "\n$:"), (object)SaveLoadScr.gmney);
-			starsObj.guiText.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Total:", (object)tmpbesttime), "''"), "\n$:"), (object)SaveLoadScr.gmney);
+			guiText.text = "Total:" + tmpbesttime + "''\n$:" + SaveLoadScr.gmney;
+			starsObj.guiText.text = "Total:" + tmpbesttime + "''\n$:" + SaveLoadScr.gmney;
 		}
 	}
 

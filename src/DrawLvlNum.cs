@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -14,7 +13,7 @@ public class DrawLvlNum : MonoBehaviour
 		}
 		if (!SaveLoadScr.isFreeRide)
 		{
-			guiText.text = RuntimeServices.op_Addition("MISSION ", (object)SaveLoadScr.lvlsel);
+			guiText.text = "MISSION " + SaveLoadScr.lvlsel;
 		}
 		else
 		{

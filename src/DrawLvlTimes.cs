@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -55,17 +54,17 @@ public class DrawLvlTimes : MonoBehaviour
 		if (DrawTime.GameTime > FinishCardScr.mstarb && DrawTime.GameTime < FinishCardScr.mstara)
 		{
 			starsObj.guiTexture.texture = texc;
-			guiText.text = RuntimeServices.op_Addition((object)FinishCardScr.mstara, "''");
+			guiText.text = FinishCardScr.mstara + "''";
 		}
 		if (DrawTime.GameTime > FinishCardScr.mstarc && DrawTime.GameTime < FinishCardScr.mstarb)
 		{
 			starsObj.guiTexture.texture = texb;
-			guiText.text = RuntimeServices.op_Addition((object)FinishCardScr.mstarb, "''");
+			guiText.text = FinishCardScr.mstarb + "''";
 		}
 		if (DrawTime.GameTime < FinishCardScr.mstarc)
 		{
 			starsObj.guiTexture.texture = texa;
-			guiText.text = RuntimeServices.op_Addition((object)FinishCardScr.mstarc, "''");
+			guiText.text = FinishCardScr.mstarc + "''";
 		}
 	}
 

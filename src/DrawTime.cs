@@ -1,7 +1,5 @@
 using System;
 using System.Collections;
-using Boo.Lang;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -28,7 +26,7 @@ public class DrawTime : MonoBehaviour
 
 	public virtual void UpdateTimerGui()
 	{
-		guiText.text = RuntimeServices.op_Addition((object)GameTime, "''");
+		guiText.text = GameTime + "''";
 	}
 
 	private IEnumerator CheckTime()

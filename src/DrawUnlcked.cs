@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -10,7 +9,7 @@ public class DrawUnlcked : MonoBehaviour
 	/// </summary>
 	public virtual void LateUpdate()
 	{
-		guiText.text = RuntimeServices.op_Addition("$:", (object)SaveLoadScr.gmney);
+		guiText.text = "$:" + SaveLoadScr.gmney;
 	}
 
 	public virtual void Main()

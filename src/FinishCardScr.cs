@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -35,7 +34,7 @@ public class FinishCardScr : MonoBehaviour
 			guiTexture.enabled = true;
 			// Gives lines like "Time Driven:40''", "Best:…", "Checkpoints:…", "Best:…" and "Your
 			// Cash:$…".
-			base.transform.Find("DrawEndTxt").guiText.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Time Driven:", (object)DrawBestTm.tmpbesttime), "''\nBest:"), (object)SaveLoadScr.besttime), "''\nCheckpoints:"), (object)GameInit.tmpchecks), "\nBest:"), (object)SaveLoadScr.bestchecks), "\nYour Cash:$"), (object)SaveLoadScr.gmney);
+			base.transform.Find("DrawEndTxt").guiText.text = "Time Driven:" + DrawBestTm.tmpbesttime + "''\nBest:" + SaveLoadScr.besttime + "''\nCheckpoints:" + GameInit.tmpchecks + "\nBest:" + SaveLoadScr.bestchecks + "\nYour Cash:$" + SaveLoadScr.gmney;
 		}
 	}
 
