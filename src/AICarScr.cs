@@ -10,7 +10,7 @@ public class AICarScr : MonoBehaviour {
     float chngDir;
 	public float cspeed = 1.0f;
 	GameObject  player;
-	float dest;
+	float markerAngle;
 
 	void Start () {
 		
@@ -81,8 +81,8 @@ public class AICarScr : MonoBehaviour {
 		if(other.gameObject.tag == "ChngDir" && !turning)
 		{
 			// The marker's local Y angle is used as the relative turn.
-			dest = other.gameObject.transform.localEulerAngles.y;
-			StartCoroutine(TurnAngle(dest));
+			markerAngle = other.gameObject.transform.localEulerAngles.y;
+			StartCoroutine(TurnAngle(markerAngle));
 			turning = true;
 			yield return new WaitForSeconds(2);
 			turning = false;

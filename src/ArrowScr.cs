@@ -5,14 +5,14 @@ public class ArrowScr : MonoBehaviour {
 	[System.NonSerialized]
  public static bool updarw;
 	
-	GameObject spotpos ;
+	GameObject goal ;
 
 	// Use this for initialization
 	void Start () {
 		
 		// In free ride there is no goal, so the arrow object is destroyed.
 		if(!SaveLoadScr.isFreeRide)
-		spotpos = GameObject.FindGameObjectWithTag("Finish");
+		goal = GameObject.FindGameObjectWithTag("Finish");
         else
             Destroy(gameObject);
 		
@@ -25,12 +25,12 @@ public class ArrowScr : MonoBehaviour {
 		// Setting updarw makes the arrow search again when the goal object changes.
 		if(updarw==true)
 		{
-			spotpos = GameObject.FindGameObjectWithTag("Finish");
+			goal = GameObject.FindGameObjectWithTag("Finish");
 			updarw = false;
 		}
 		
 		// Without a goal object, the arrow keeps its last direction.
-		if(spotpos)
-		transform.LookAt (spotpos.transform.position);
+		if(goal)
+		transform.LookAt (goal.transform.position);
 	}
 }

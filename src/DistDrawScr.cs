@@ -17,12 +17,12 @@ public class DistDrawScr : MonoBehaviour
 
 	public virtual void LateUpdate()
 	{
-		float num = Vector3.Distance(Camera.main.transform.position, base.transform.position);
+		float distance = Vector3.Distance(Camera.main.transform.position, base.transform.position);
 		// While the main camera is disabled, DrawPart keeps whatever state it last had.
 		if (Camera.main.enabled)
 		{
 			// A distance exactly equal to range hides the part.
-			if (num < range)
+			if (distance < range)
 			{
 				DrawPart.gameObject.SetActive(true);
 			}

@@ -17,17 +17,17 @@ public class DrawBestTm : MonoBehaviour
 	/// <summary>
 	/// Child "ScoreShadow" always gets the same text as this object, drawn as its shadow.
 	/// </summary>
-	private GameObject starsObj;
+	private GameObject scoreShadow;
 
 	public virtual void Start()
 	{
-		starsObj = base.transform.Find("ScoreShadow").gameObject;
+		scoreShadow = base.transform.Find("ScoreShadow").gameObject;
 		// These are statics, so they are reset here on every scene load.
 		tmpbesttime = 0;
 		updtxt = false;
 		// For example, tmpbesttime 12 and gmney 300 give "Total:12''" and "$:300" on two lines.
 		guiText.text = "Total:" + tmpbesttime + "''\n$:" + SaveLoadScr.gmney;
-		starsObj.guiText.text = "Total:" + tmpbesttime + "''\n$:" + SaveLoadScr.gmney;
+		scoreShadow.guiText.text = "Total:" + tmpbesttime + "''\n$:" + SaveLoadScr.gmney;
 	}
 
 	public virtual void LateUpdate()
@@ -37,7 +37,7 @@ public class DrawBestTm : MonoBehaviour
 			// Cleared before the rebuild, so a tick in a later frame sets it again.
 			updtxt = false;
 			guiText.text = "Total:" + tmpbesttime + "''\n$:" + SaveLoadScr.gmney;
-			starsObj.guiText.text = "Total:" + tmpbesttime + "''\n$:" + SaveLoadScr.gmney;
+			scoreShadow.guiText.text = "Total:" + tmpbesttime + "''\n$:" + SaveLoadScr.gmney;
 		}
 	}
 
