@@ -14,10 +14,6 @@ public class BtnCheckbox : MonoBehaviour
 
 	public Texture2D EmptyTex;
 
-	public BtnCheckbox()
-	{
-	}
-
 	public virtual void Start()
 	{
 		guiTexture.texture = EmptyTex;

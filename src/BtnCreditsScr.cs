@@ -8,10 +8,6 @@ public class BtnCreditsScr : MonoBehaviour
 
 	private float actv;
 
-	public BtnCreditsScr()
-	{
-	}
-
 	public virtual void LateUpdate()
 	{
 		// Drops by 2 per second; from 3 it falls below 1 after 1 second.

@@ -4,10 +4,6 @@ using UnityEngine;
 [Serializable]
 public class BtnExitLvl2 : MonoBehaviour
 {
-	public BtnExitLvl2()
-	{
-	}
-
 	public virtual void Start()
 	{
 		guiTexture.enabled = false;

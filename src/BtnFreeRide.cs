@@ -4,10 +4,6 @@ using UnityEngine;
 [Serializable]
 public class BtnFreeRide : MonoBehaviour
 {
-	public BtnFreeRide()
-	{
-	}
-
 	public virtual void Update()
 	{
 		if (Input.touchCount > 0)

@@ -7,10 +7,6 @@ public class BtnMenuChange : MonoBehaviour
 {
 	public int MenuSelect;
 
-	public BtnMenuChange()
-	{
-	}
-
 	public virtual void Update()
 	{
 		if (Input.touchCount > 0)

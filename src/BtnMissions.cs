@@ -4,10 +4,6 @@ using UnityEngine;
 [Serializable]
 public class BtnMissions : MonoBehaviour
 {
-	public BtnMissions()
-	{
-	}
-
 	public virtual void Update()
 	{
 		if (Input.touchCount > 0)

@@ -5,10 +5,6 @@ using UnityEngine;
 [Serializable]
 public class BtnNext : MonoBehaviour
 {
-	public BtnNext()
-	{
-	}
-
 	public virtual void Update()
 	{
 		if (Input.touchCount > 0)

@@ -4,10 +4,6 @@ using UnityEngine;
 [Serializable]
 public class BtnResume : MonoBehaviour
 {
-	public BtnResume()
-	{
-	}
-
 	public virtual void LateUpdate()
 	{
 		if (Input.touchCount > 0)

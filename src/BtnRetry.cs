@@ -5,10 +5,6 @@ using UnityEngine;
 [Serializable]
 public class BtnRetry : MonoBehaviour
 {
-	public BtnRetry()
-	{
-	}
-
 	public virtual void Update()
 	{
 		if (Input.touchCount > 0)

@@ -4,10 +4,6 @@ using UnityEngine;
 [Serializable]
 public class BtnRetry2 : MonoBehaviour
 {
-	public BtnRetry2()
-	{
-	}
-
 	public virtual void Start()
 	{
 		guiTexture.enabled = false;

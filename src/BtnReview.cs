@@ -7,10 +7,6 @@ public class BtnReview : MonoBehaviour
 {
 	private int delay;
 
-	public BtnReview()
-	{
-	}
-
 	public virtual void Update()
 	{
 		if (delay > 0)

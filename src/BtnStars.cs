@@ -7,10 +7,6 @@ public class BtnStars : MonoBehaviour
 	[NonSerialized]
 	public static int stratk;
 
-	public BtnStars()
-	{
-	}
-
 	public virtual void Update()
 	{
 		if (Input.touchCount > 0)

@@ -7,10 +7,6 @@ public class ButtonMoreGames : MonoBehaviour
 {
 	private int delay;
 
-	public ButtonMoreGames()
-	{
-	}
-
 	public virtual void Update()
 	{
 		if (delay > 0)

@@ -1,7 +1,5 @@
 [System.Serializable]
 public class ShopTxtScr : UnityEngine.MonoBehaviour {
-	public ShopTxtScr() {
-	}
 	public void LateUpdate() {
 		// Shop text is shown only for menus 5, 6 and 7 (coffins, passengers, cars). Any other menu
 		// hides it. A selection number with no matching branch leaves the previous text in place.

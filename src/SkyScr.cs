@@ -1,8 +1,6 @@
 [System.Serializable]
 public class SkyScr : UnityEngine.MonoBehaviour {
 	public UnityEngine.Texture2D SkyNight;
-	public SkyScr() {
-	}
 	public void Start() {
 		// Levels 5 to 7 and 12 to 14 use the night texture and night overlay. All other levels
 		// keep the material's own sky.

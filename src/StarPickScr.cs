@@ -1,8 +1,6 @@
 [System.Serializable]
 public class StarPickScr : UnityEngine.MonoBehaviour {
 	public UnityEngine.GameObject tmpText;
-	public StarPickScr() {
-	}
 	public void Update() {
 		// Spins 100 degrees per second, taken from total game time rather than accumulated.
 		float angle = 100 * UnityEngine.Time.time;

@@ -5,11 +5,6 @@ public class TmpNotCash : UnityEngine.MonoBehaviour {
 	/// </summary>
 	[System.NonSerialized]
 	public static float showme;
-	public TmpNotCash() {
-	}
-	static TmpNotCash() {
-		TmpNotCash.showme = 0f;
-	}
 	public void Start() {
 		// Reset on scene start so a notice from an earlier scene does not carry over.
 		TmpNotCash.showme = 0;

@@ -1,7 +1,5 @@
 [System.Serializable]
 public class TmpTxtScr : UnityEngine.MonoBehaviour {
-	public TmpTxtScr() {
-	}
 	public void Start() {
 		// Lives two seconds. At 0.1 units per second it rises 0.2 in total.
 		UnityEngine.Object.Destroy(this.gameObject, 2f);

@@ -1,7 +1,5 @@
 [System.Serializable]
 public class TreeScr : UnityEngine.MonoBehaviour {
-	public TreeScr() {
-	}
 	/// <summary>
 	/// Faces the camera's viewing direction, not the camera's position, so all trees stay parallel
 	/// to the screen.
