@@ -6,7 +6,7 @@ public class SmoothFollow2D : UnityEngine.MonoBehaviour {
 	private UnityEngine.Vector2 velocity;
 	public SmoothFollow2D() {
 		// Rough time in seconds to catch up with the target. Smaller values follow more tightly.
-		this.smoothTime = 0.30000001f;
+		this.smoothTime = 0.3f;
 	}
 	public void Start() {
 		this.thisTransform = this.transform;
